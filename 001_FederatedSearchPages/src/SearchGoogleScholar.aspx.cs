@@ -68,6 +68,7 @@ namespace FederatedSearchPages
             // Only "htm" gives the HTML fragment; anything else, including no f, gives XML.
             if (format == "htm")
             {
+                searcher.XSLTStylesheet = Server.MapPath("~/RSSTransform.xslt");
                 writer.Write(searcher.GetHTML(query));
             }
             else

@@ -53,6 +53,7 @@ namespace FederatedSearchPages
             // or none, gives XML.
             if (format == "htm")
             {
+                searcher.XSLTStylesheet = Server.MapPath("~/RSSTransform.xslt");
                 writer.Write(searcher.GetHTML(query));
 
             }

@@ -48,6 +48,7 @@ namespace FederatedSearchPages
                 // Exact match on "htm"; "HTM" or a missing f falls through to XML.
                 if (format == "htm")
                 {
+                    searcher.XSLTStylesheet = Server.MapPath("~/RSSTransform.xslt");
                     writer.Write(searcher.GetHTML(query));
 
                 }

@@ -40,6 +40,8 @@ namespace FederatedSearchObjects.Persistence
             WebResponse response = request.GetResponse();
             StreamReader reader = new StreamReader(response.GetResponseStream());
             string json = reader.ReadToEnd();
+            // Closed, or the connection is never handed back and later requests wait for it.
+            response.Close();
             T result = this.TextToJSON(json);
             return result;
         }

@@ -22,5 +22,32 @@ namespace FederatedSearchObjects.Properties {
                 return ((string)(this["FederatedSearchObjects_com_microsoft_research_academic_APIService"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.googleapis.com/customsearch/v1?key={1}&cx={2}&q={0}&alt=atom&num=10")]
+        public string GoogleSearchURLTemplate {
+            get {
+                return ((string)(this["GoogleSearchURLTemplate"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://api.mendeley.com/oapi/documents/search/{0}/?consumer_key={1}")]
+        public string MendeleySearchURLTemplate {
+            get {
+                return ((string)(this["MendeleySearchURLTemplate"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://api.mendeley.com/oapi/documents/details/{0}/?consumer_key={1}")]
+        public string MendeleyDetailsURLTemplate {
+            get {
+                return ((string)(this["MendeleyDetailsURLTemplate"]));
+            }
+        }
     }
 }

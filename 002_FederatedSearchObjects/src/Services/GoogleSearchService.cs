@@ -9,8 +9,10 @@ namespace FederatedSearchObjects.Services
     /// </summary>
     public class GoogleSearchService : SearchService
     {
-        private const string URL_TEMPLATE =
-                    @"https://www.googleapis.com/customsearch/v1?key={1}&cx={2}&q={0}&alt=atom&num=10";
+        private static string URL_TEMPLATE
+        {
+            get { return Properties.Settings.Default.GoogleSearchURLTemplate; }
+        }
 
         private string searchID;
         private string appID;

@@ -15,8 +15,10 @@ namespace FederatedSearchObjects.Services
     /// </summary>
     public class MendeleySearchService : SearchService
     {
-        private const string URL_TEMPLATE =
-            @"http://api.mendeley.com/oapi/documents/search/{0}/?consumer_key={1}";
+        private static string URL_TEMPLATE
+        {
+            get { return Properties.Settings.Default.MendeleySearchURLTemplate; }
+        }
 
         private string consumerKey;
        
@@ -57,6 +59,8 @@ namespace FederatedSearchObjects.Services
             WebResponse response = request.GetResponse();
             StreamReader sr = new StreamReader(response.GetResponseStream());
             string returnData = sr.ReadToEnd();
+            // Closed, or the connection is never handed back and later requests wait for it.
+            response.Close();
 
             MendeleyResults mendeleyResults = jsonHanlder.TextToJSON(returnData);
             foreach (var documentResult in mendeleyResults.documents)

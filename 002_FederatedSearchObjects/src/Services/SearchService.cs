@@ -30,6 +30,8 @@ namespace FederatedSearchObjects.Services
             WebResponse response = request.GetResponse();
             StreamReader sr = new StreamReader(response.GetResponseStream());
             string returnData = sr.ReadToEnd();
+            // Closed, or the connection is never handed back and later requests wait for it.
+            response.Close();
             return AddUploadLinks(returnData);
         }
 

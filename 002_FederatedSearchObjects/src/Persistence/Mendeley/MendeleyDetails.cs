@@ -53,7 +53,10 @@ namespace FederatedSearchObjects.Persistence.Mendeley
         /// <summary>
         /// {0} takes the URL-encoded uuid and {1} the consumer key.
         /// </summary>
-        const string DETAILS_URI_TEMPLATE = "http://api.mendeley.com/oapi/documents/details/{0}/?consumer_key={1}";
+        static string DETAILS_URI_TEMPLATE
+        {
+            get { return Properties.Settings.Default.MendeleyDetailsURLTemplate; }
+        }
 
         private MendDocDetails _details;
 
@@ -91,6 +94,8 @@ namespace FederatedSearchObjects.Persistence.Mendeley
                 WebResponse response = request.GetResponse();
                 StreamReader reader = new StreamReader(response.GetResponseStream());
                 string jAbstract = reader.ReadToEnd();
+                // Closed, or the connection is never handed back and later requests wait for it.
+                response.Close();
                 var jHand = new JSONHandler<MendDocDetails>();
                 MendDocDetails details = jHand.TextToJSON(jAbstract);
                 _details = details;
