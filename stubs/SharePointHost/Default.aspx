@@ -1,3 +1,4 @@
+<%-- Stand-in for the SharePoint page that hosts the web part (see the script below) --%>
 <%@ Page Language="C#" %>
 <%@ Import Namespace="System.Reflection" %>
 <%@ Import Namespace="System.Web.Configuration" %>
