@@ -136,13 +136,18 @@ namespace SearchServicesStandIn
         /// </summary>
         static IEnumerable<XElement> Matches(string query)
         {
-            string[] words = (query ?? "").ToLowerInvariant().Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] words = Words(query);
             return catalogue.Elements("paper").Where(p =>
             {
                 string text = string.Join(" ", Title(p), Authors(p), (string)p.Attribute("journal"),
                     (string)p.Attribute("conference"), Abstract(p)).ToLowerInvariant();
                 return words.All(text.Contains);
             });
+        }
+
+        static string[] Words(string query)
+        {
+            return (query ?? "").ToLowerInvariant().Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         static string Title(XElement paper)
@@ -212,7 +217,7 @@ namespace SearchServicesStandIn
         /// </summary>
         static List<XElement> AuthorsMatching(string query)
         {
-            string[] words = (query ?? "").ToLowerInvariant().Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] words = Words(query);
             var names = catalogue.Elements("paper").Elements("author")
                 .Select(a => new { First = a.Attribute("first").Value, Last = a.Attribute("last").Value })
                 .Distinct().ToList();
