@@ -90,6 +90,7 @@ namespace FederatedSearch.Tests
             Assert.Contains("<a href=\"http://papers.example.org/103.pdf\">view publication</a>", both);
             Assert.Contains("bookmarklet/?url=http%3a%2f%2fpapers.example.org%2f103.pdf", both);
 
+            // The untitled paper comes without any full-version URL.
             string untitled = (string)Item(rss, "").Element("description");
             Assert.Contains("<b>Workshop on Learning and Retrieval</b>", untitled);
             Assert.DoesNotContain("view publication", untitled);

@@ -108,8 +108,8 @@ namespace FederatedSearchObjects.Services
                 citeNode.Add(new XElement("span", "(" + p.Year + ")"));
             }
             string linkURL = "";
-            // Only the first full-version URL is used. FullVersionURL must be non-null.
-            if (p.FullVersionURL.Length > 0)
+            // Only the first full-version URL is used. A publication without any has no FullVersionURL.
+            if (p.FullVersionURL != null && p.FullVersionURL.Length > 0)
             {
                 if (!String.IsNullOrEmpty(p.FullVersionURL[0]))
                 {
@@ -134,7 +134,7 @@ namespace FederatedSearchObjects.Services
             
             // The same first URL, URL-encoded, becomes the url parameter of the reference
             // manager's import link.
-            if (p.FullVersionURL.Length > 0)
+            if (p.FullVersionURL != null && p.FullVersionURL.Length > 0)
             {
                 string mendeleyURL = p.FullVersionURL[0];
                 if (!String.IsNullOrEmpty(mendeleyURL))

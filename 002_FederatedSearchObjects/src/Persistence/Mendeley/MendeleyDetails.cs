@@ -189,8 +189,8 @@ namespace FederatedSearchObjects.Persistence.Mendeley
             XElement citeNode = new XElement("div");
             citeNode.Add(new XElement("i", AggregateAuthors()));
             citeNode.Add(new XElement("br"));
-            // GetCitation returns null when there is no outlet, and adding null adds nothing.
-            citeNode.Add(new XElement("span"), GetCitation());
+            // GetCitation returns null when there is no outlet, which leaves the span empty.
+            citeNode.Add(new XElement("span", GetCitation()));
             citeNode.Add(
                 new XElement("span",
                     new XAttribute("style", "margin-left:20px"),
